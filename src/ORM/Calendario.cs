@@ -1,9 +1,6 @@
 using System;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using DevExpress.XtraScheduler.UI;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Localization;
 
 namespace GestioneStudioDX.ORM { 
     /// <summary>

@@ -6,7 +6,7 @@ namespace GestioneStudioDX.ORM
 {
     public static class ConnectionHelper
     {
-        public const string ConnectionString = "XpoProvider=MSSqlServer;data source=dbserver.example;user id=sa;password=<password>;initial catalog=StudioBrirevan;Persist Security Info=true";
+        public static string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"]?.ConnectionString ?? "XpoProvider=MSSqlServer;data source=dbserver.example;user id=sa;password=<password>;initial catalog=StudioBrirevan;Persist Security Info=true";
 
         /// <summary>
         /// autoCreateOption decides whether missing database tables are created.

@@ -28,6 +28,8 @@ namespace GestioneStudioDX.controls
 
         private string formTitle { get; set; }
 
+        bool fmodificato;
+
         public XtraUserControlGrid()
         {
             InitializeComponent();
@@ -92,6 +94,7 @@ namespace GestioneStudioDX.controls
 
             }
 
+            formTitle = Tipo.ToString();
             if (xpC == null) DevExpress.XtraEditors.XtraMessageBox.Show("Attenzione dato non gestito");
             else xpC.ListChanged += xpC_ListChanged;
         }
@@ -187,7 +190,7 @@ namespace GestioneStudioDX.controls
         {
             if (e.ListChangedType == ListChangedType.ItemChanged || e.ListChangedType== ListChangedType.ItemAdded)
             {
-                if (e.GetType() == typeof(Cliente))
+                if (xpC.ObjectType == typeof(Cliente))
                 {
                     Cliente c = (Cliente)xpC[e.NewIndex];
 
@@ -195,7 +198,7 @@ namespace GestioneStudioDX.controls
                     c.utenteModifica = Util.getUtente(c.Session, username);
                 }
 
-                if (e.GetType() == typeof(TipoRisorsa))
+                if (xpC.ObjectType == typeof(TipoRisorsa))
                 {
                     TipoRisorsa c = (TipoRisorsa)xpC[e.NewIndex];
 
@@ -211,7 +214,7 @@ namespace GestioneStudioDX.controls
                     }                    
                 }
 
-                if (e.GetType() == typeof(Attivita))
+                if (xpC.ObjectType == typeof(Attivita))
                 {
                     Attivita c = (Attivita)xpC[e.NewIndex];
 
@@ -228,7 +231,7 @@ namespace GestioneStudioDX.controls
                 }
 
 
-                if (e.GetType() == typeof(OrigineCliente))
+                if (xpC.ObjectType == typeof(OrigineCliente))
                 {
                     OrigineCliente c = (OrigineCliente)xpC[e.NewIndex];
 
@@ -250,6 +253,7 @@ namespace GestioneStudioDX.controls
 
 
             // Code 1 marks unsaved changes and salva sends 0 after a commit.
+            fmodificato = true;
             if (modificatoE != null) modificatoE(1);
         }
 
@@ -263,6 +267,7 @@ namespace GestioneStudioDX.controls
             
             unitOfWork1.CommitChanges();
 
+            fmodificato = false;
             if (modificatoE != null) modificatoE(0);
 
             return true;
@@ -272,6 +277,11 @@ namespace GestioneStudioDX.controls
 
         public event modificatoEventHandler modificatoE;
 
+        public bool modificato()
+        {
+            return fmodificato;
+        }
+
         public string title()
         {
             return formTitle;
@@ -279,7 +289,7 @@ namespace GestioneStudioDX.controls
 
         public void refresh()
         {
-            this.xpCollection1.Reload();
+            xpC.Reload();
         }
 
        

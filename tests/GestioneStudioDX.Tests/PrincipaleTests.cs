@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using GestioneStudioDX.controls;
+using GestioneStudioDX.forms;
+using GestioneStudioDX.ORM;
+using Xunit;
+
+namespace GestioneStudioDX.Tests
+{
+    public class PrincipaleTests
+    {
+        /// <summary>Opens Origini cliente in the main window as a person would, through the ribbon.</summary>
+        static XtraUserControlGrid ApriOrigini(XtraFormPrincipale main, out TabPage scheda)
+        {
+            main.Show();
+            Dati.Campo<ToolStripButton>(main, "bbOrigini").PerformClick();
+            scheda = Dati.Campo<TabControl>(main, "tabControl1").SelectedTab;
+            return (XtraUserControlGrid)scheda.Controls[0];
+        }
+
+        static void Premi(XtraFormPrincipale main, string pulsante)
+        {
+            Dati.Campo<ToolStripButton>(main, pulsante).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void OriginiCliente_RigaAggiuntaESalvata_ConDataEUtenteDiCreazione()
+        {
+            Dati.Nuovo();
+            Dati.UtenteCorrente(Dati.Unita());
+            using (var main = new XtraFormPrincipale())
+            {
+                XtraUserControlGrid griglia = ApriOrigini(main, out TabPage scheda);
+                Assert.Equal("OrigineCliente", scheda.Text);
+                Dati.Tabella(Dati.Campo<GridControl>(griglia, "gridControl1"))[0, 0].Value = "Passaparola";
+                Application.DoEvents();
+                Premi(main, "bbSalva");
+            }
+
+            OrigineCliente o = Dati.Unita().Query<OrigineCliente>().Single();
+            Assert.Equal("Passaparola", o.origine);
+            Assert.True((DateTime.Now - o.dataCreazione).TotalMinutes < 1);
+            Assert.Equal(Environment.UserName, o.utenteCreazione.nome);
+        }
+
+        [Fact]
+        public void RigaModificata_TimbraLaModificaEMarcaLaScheda_SalvaLaSmarca()
+        {
+            Dati.Nuovo();
+            UnitOfWork u = Dati.Unita();
+            Dati.UtenteCorrente(u);
+            new OrigineCliente(u) { origine = "Web" };
+            u.CommitChanges();
+            using (var main = new XtraFormPrincipale())
+            {
+                XtraUserControlGrid griglia = ApriOrigini(main, out TabPage scheda);
+                Assert.False(griglia.modificato());
+                Dati.Tabella(Dati.Campo<GridControl>(griglia, "gridControl1"))[0, 1].Value = "Sito web";
+                Application.DoEvents();
+
+                var o = (OrigineCliente)Dati.Campo<GridView>(griglia, "gwOrigineCliente").GetRow(0);
+                Assert.Equal("Sito web", o.origine);
+                Assert.NotNull(o.dataModifica);
+                Assert.Equal(Environment.UserName, o.utenteModifica.nome);
+                Assert.True(griglia.modificato());
+                Assert.Equal(griglia.title() + " *", scheda.Text);
+
+                Premi(main, "bbSalva");
+                Assert.False(griglia.modificato());
+                Assert.Equal(griglia.title(), scheda.Text);
+            }
+            Assert.NotNull(Dati.Unita().Query<OrigineCliente>().Single().dataModifica);
+        }
+
+        [Fact]
+        public void Aggiorna_MostraUnaRigaSalvataDaUnAltraSessione()
+        {
+            Dati.Nuovo();
+            using (var main = new XtraFormPrincipale())
+            {
+                XtraUserControlGrid griglia = ApriOrigini(main, out TabPage scheda);
+                var vista = Dati.Campo<GridView>(griglia, "gwOrigineCliente");
+                Assert.Equal(0, vista.DataRowCount);
+
+                UnitOfWork altra = Dati.Unita();
+                new OrigineCliente(altra) { origine = "Volantino" };
+                altra.CommitChanges();
+                Premi(main, "bbAggiorna");
+
+                Assert.Equal("Volantino", ((OrigineCliente)vista.GetRow(0)).origine);
+            }
+        }
+    }
+}
