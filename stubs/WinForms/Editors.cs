@@ -156,12 +156,17 @@ namespace DevExpress.XtraEditors
         object Current => manager != null && manager.Count > 0 && manager.Position >= 0 ? manager.Current : null;
 
         // Writes the editor's value to its bound member (text converted to the member's type); a value that does not
-        // convert is dropped and the member's value shown again.
+        // convert is dropped and the member's value shown again. An editor with no bound member raises Validated, so
+        // that its owner (the grid's cell editor) posts the value.
         public void DoValidate()
         {
             dirty = false;
             object item = Current;
-            if (item == null || prop == null || prop.IsReadOnly) return;
+            if (item == null || prop == null || prop.IsReadOnly)
+            {
+                OnValidated(EventArgs.Empty);
+                return;
+            }
             object v = value;
             Type t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
             try

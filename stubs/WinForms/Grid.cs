@@ -1,5 +1,7 @@
 // Stand-in for the DevExpress grid (GridControl, GridView, columns) on a DataGridView: only the members this program
-// calls. Rows are filled from the view's computed list (find filter, then SortInfo), so handle i is the i-th row shown.
+// calls. Rows are filled from the view's computed list (find filter, then SortInfo), so handle i is the i-th row shown;
+// cells show the items' current values when painted. A text cell is edited in a TextEdit laid over it, as the real grid
+// does, so Util.forzaUltimaModificaControllo reaches the value still being typed.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,6 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -138,8 +141,9 @@ namespace DevExpress.XtraGrid
         object source, keep;
         BaseView view;
         IBindingList hooked;
+        TextEdit editor;
         bool init, building, newRow;
-        int focus = -1;
+        int focus = -1, editRow, editCol;
         List<GridColumn> cols = new List<GridColumn>();
         PropertyDescriptor[] pds = new PropertyDescriptor[0];
 
@@ -150,10 +154,27 @@ namespace DevExpress.XtraGrid
             find.TextChanged += (s, e) => Rebuild();
             dgv.DataError += (s, e) => e.ThrowException = false;
             dgv.CellValueChanged += CellChanged;
-            dgv.CurrentCellChanged += (s, e) => { if (!building && dgv.CurrentCell != null) focus = dgv.CurrentCell.RowIndex; };
-            dgv.CellDoubleClick += (s, e) =>
+            dgv.CellBeginEdit += BeginEdit;
+            dgv.KeyPress += (s, e) =>
             {
-                if (e.RowIndex < Offset) return;
+                if (editor == null || char.IsControl(e.KeyChar)) return;
+                var box = (TextBox)editor.Controls[0];
+                box.Text = e.KeyChar.ToString();
+                box.SelectionStart = 1;
+            };
+            dgv.CellFormatting += (s, e) =>
+            {
+                if (!building && View != null && e.RowIndex >= Offset && e.RowIndex - Offset < View.Rows.Count)
+                    e.Value = CellText(View.Rows[e.RowIndex - Offset], e.ColumnIndex);
+            };
+            dgv.CurrentCellChanged += (s, e) => { if (!building && dgv.CurrentCell != null) focus = dgv.CurrentCell.RowIndex; };
+            // A double-click on a cell whose editor it opened is the editor's; on a row's indicator it focuses the row.
+            dgv.MouseDoubleClick += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+                if (hit.RowIndex < Offset || editor != null ||
+                    hit.Type != DataGridViewHitTestType.Cell && hit.Type != DataGridViewHitTestType.RowHeader) return;
+                dgv.CurrentCell = dgv[Math.Max(hit.ColumnIndex, 0), hit.RowIndex];
                 OnDoubleClick(EventArgs.Empty);
                 view?.RaiseDoubleClick();
             };
@@ -225,6 +246,7 @@ namespace DevExpress.XtraGrid
         void Rebuild()
         {
             if (init || building) return;
+            CloseEditor();
             GridView v = View;
             object current = keep ?? v?.GetRow(focus - Offset);
             keep = null;
@@ -296,6 +318,44 @@ namespace DevExpress.XtraGrid
         }
 
         void ItemsChanged(object sender, EventArgs e) => Rebuild();
+
+        // A text cell opens a TextEdit over itself (a combo cell keeps the table's own editor). The editor posts its
+        // value into the cell on DoValidate (Enter, leaving it, or Salva through Util.forzaUltimaModificaControllo);
+        // Escape drops it. Keys typed on the table while the editor opens replace its text.
+        void BeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (cols[e.ColumnIndex].ColumnEdit is RepositoryItemComboBox) return;
+            e.Cancel = true;
+            if (editor != null || building) return;
+            editRow = e.RowIndex;
+            editCol = e.ColumnIndex;
+            Rectangle r = dgv.GetCellDisplayRectangle(editCol, editRow, true);
+            r.Offset(dgv.Location);
+            editor = new TextEdit { Bounds = r, EditValue = dgv[editCol, editRow].FormattedValue };
+            Control box = editor.Controls[0];
+            editor.Validated += (s, a) => { if (s == editor) dgv[editCol, editRow].Value = Convert.ToString(editor.EditValue); };
+            box.KeyDown += (s, k) =>
+            {
+                if (k.KeyCode == Keys.Enter) editor?.DoValidate();
+                if (k.KeyCode == Keys.Enter || k.KeyCode == Keys.Escape) CloseEditor();
+            };
+            // Removed once the focus has left: removing it while it is being left would pull the focus back into the grid.
+            box.Leave += (s, a) => BeginInvoke((Action)(() => { if (!IsDisposed) CloseEditor(); }));
+            Controls.Add(editor);
+            editor.BringToFront();
+            box.Select();
+        }
+
+        // Removes the editor; the focus it holds goes back to the table.
+        void CloseEditor()
+        {
+            TextEdit closing = editor;
+            editor = null;
+            if (closing == null) return;
+            if (closing.ContainsFocus) dgv.Focus();
+            Controls.Remove(closing);
+            closing.Dispose();
+        }
 
         // An edited cell writes through the item's property; in the new-item row it first adds an item (AddNew).
         void CellChanged(object sender, DataGridViewCellEventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using GestioneStudioDX.controls;
@@ -46,6 +47,22 @@ namespace GestioneStudioDX.Tests
             Assert.Equal("Passaparola", o.origine);
             Assert.True((DateTime.Now - o.dataCreazione).TotalMinutes < 1);
             Assert.Equal(Environment.UserName, o.utenteCreazione.nome);
+        }
+
+        [Fact]
+        public void Salva_RegistraIlValoreAncoraNellEditorDellaCella()
+        {
+            Dati.Nuovo();
+            using (var main = new XtraFormPrincipale())
+            {
+                GridControl grid = Dati.Campo<GridControl>(ApriOrigini(main, out _), "gridControl1");
+                DataGridView tabella = Dati.Tabella(grid);
+                tabella.CurrentCell = tabella[0, 0];
+                tabella.BeginEdit(true);
+                grid.Controls.OfType<TextEdit>().Single().Controls.OfType<TextBoxMaskBox>().Single().Text = "Volantino";
+                Premi(main, "bbSalva");
+            }
+            Assert.Equal("Volantino", Dati.Unita().Query<OrigineCliente>().Single().origine);
         }
 
         [Fact]
@@ -95,5 +112,6 @@ namespace GestioneStudioDX.Tests
                 Assert.Equal("Volantino", ((OrigineCliente)vista.GetRow(0)).origine);
             }
         }
+
     }
 }
