@@ -51,6 +51,8 @@ namespace GestioneStudioDX.forms {
         }
 
         private void chiudiScheda(TabPage scheda) {
+            // il fuoco esce dalla scheda prima di rimuoverla
+            tabControl1.Select();
             tabControl1.TabPages.Remove(scheda);
             scheda.Dispose();
         }

@@ -113,5 +113,26 @@ namespace GestioneStudioDX.Tests
             }
         }
 
+        [Fact]
+        public void Chiudi_UltimaSchedaConIlFuocoNellaGriglia_LaFinestraRestaUsabile()
+        {
+            Dati.Nuovo();
+            using (var main = new XtraFormPrincipale())
+            {
+                ApriOrigini(main, out TabPage origini);
+                Premi(main, "bbTipiRisorsa");
+                var schede = Dati.Campo<TabControl>(main, "tabControl1");
+                DataGridView tabella = Dati.Tabella(Dati.Campo<GridControl>(schede.SelectedTab.Controls[0], "gridControl1"));
+                tabella.CurrentCell = tabella[0, 0];
+                tabella.BeginEdit(true);
+
+                Premi(main, "bbChiudi");
+                Assert.Same(origini, schede.SelectedTab);
+
+                Premi(main, "bbClienti");
+                Assert.Equal(2, schede.TabCount);
+                Assert.Equal("Cliente", schede.SelectedTab.Text);
+            }
+        }
     }
 }
