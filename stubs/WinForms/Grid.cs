@@ -143,7 +143,7 @@ namespace DevExpress.XtraGrid
         IBindingList hooked;
         TextEdit editor;
         bool init, building, newRow;
-        int focus = -1, editRow, editCol;
+        int focus = -1;
         List<GridColumn> cols = new List<GridColumn>();
         PropertyDescriptor[] pds = new PropertyDescriptor[0];
 
@@ -327,13 +327,12 @@ namespace DevExpress.XtraGrid
             if (cols[e.ColumnIndex].ColumnEdit is RepositoryItemComboBox) return;
             e.Cancel = true;
             if (editor != null || building) return;
-            editRow = e.RowIndex;
-            editCol = e.ColumnIndex;
-            Rectangle r = dgv.GetCellDisplayRectangle(editCol, editRow, true);
+            DataGridViewCell cell = dgv[e.ColumnIndex, e.RowIndex];
+            Rectangle r = dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
             r.Offset(dgv.Location);
-            editor = new TextEdit { Bounds = r, EditValue = dgv[editCol, editRow].FormattedValue };
+            editor = new TextEdit { Bounds = r, EditValue = cell.FormattedValue };
             Control box = editor.Controls[0];
-            editor.Validated += (s, a) => { if (s == editor) dgv[editCol, editRow].Value = Convert.ToString(editor.EditValue); };
+            editor.Validated += (s, a) => { if (s == editor) cell.Value = Convert.ToString(editor.EditValue); };
             box.KeyDown += (s, k) =>
             {
                 if (k.KeyCode == Keys.Enter) editor?.DoValidate();
