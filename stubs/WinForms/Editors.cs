@@ -189,8 +189,10 @@ namespace DevExpress.XtraEditors
                 manager.CurrentChanged -= Pull;
                 if (list != null) list.ListChanged -= ListChanged;
             }
-            BindingContext context = Parent?.BindingContext;
-            manager = context == null || DataBindings.Count == 0 ? null : context[DataBindings[0].DataSource];
+            // An unbound editor (the grid's cell editor) leaves the BindingContext alone: asking a container for it makes
+            // Mono create one, and the grid's table then moves its current cell to the first row.
+            BindingContext context = DataBindings.Count == 0 ? null : Parent?.BindingContext;
+            manager = context == null ? null : context[DataBindings[0].DataSource];
             if (manager == null) return;
             prop = manager.GetItemProperties().Find(DataBindings[0].BindingMemberInfo.BindingField, true);
             manager.CurrentChanged += Pull;

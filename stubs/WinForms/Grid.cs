@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress grid (GridControl, GridView, columns) on a DataGridView: only the members this program
 // calls. Rows are filled from the view's computed list (find filter, then SortInfo), so handle i is the i-th row shown;
-// cells show the items' current values when painted. A text cell is edited in a TextEdit laid over it, as the real grid
-// does, so Util.forzaUltimaModificaControllo reaches the value still being typed.
+// cells show the items' current values when painted. The columns share the view's width by their designer Width, as the
+// real grid's ColumnAutoWidth does. A text cell is edited in a TextEdit laid over it, as the real grid does, so
+// Util.forzaUltimaModificaControllo reaches the value still being typed; a combo cell in a ComboBoxEdit.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -135,13 +136,14 @@ namespace DevExpress.XtraGrid
         readonly DataGridView dgv = new DataGridView
         {
             Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect
         };
         readonly TextBox find = new TextBox { Dock = DockStyle.Top, Visible = false };
         object source, keep;
         BaseView view;
         IBindingList hooked;
-        TextEdit editor;
+        BaseEdit editor;
         bool init, building, newRow;
         int focus = -1;
         List<GridColumn> cols = new List<GridColumn>();
@@ -155,10 +157,15 @@ namespace DevExpress.XtraGrid
             dgv.DataError += (s, e) => e.ThrowException = false;
             dgv.CellValueChanged += CellChanged;
             dgv.CellBeginEdit += BeginEdit;
+            // One click on a combo cell opens its list.
+            dgv.CellMouseClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && cols[e.ColumnIndex].ColumnEdit is RepositoryItemComboBox)
+                    dgv.BeginEdit(false);
+            };
             dgv.KeyPress += (s, e) =>
             {
-                if (editor == null || char.IsControl(e.KeyChar)) return;
-                var box = (TextBox)editor.Controls[0];
+                if (!(editor?.Controls[0] is TextBox box) || char.IsControl(e.KeyChar)) return;
                 box.Text = e.KeyChar.ToString();
                 box.SelectionStart = 1;
             };
@@ -275,7 +282,7 @@ namespace DevExpress.XtraGrid
                 dc.SortMode = DataGridViewColumnSortMode.NotSortable;
                 dc.ReadOnly = c.OptionsColumn.ReadOnly || p == null || p.IsReadOnly || combo == null &&
                     p.PropertyType != typeof(string) && !p.Converter.CanConvertFrom(typeof(string));
-                if (c.Width > 0) dc.Width = c.Width;
+                if (c.Width > 0) dc.FillWeight = c.Width;
                 if (combo != null)
                 {
                     combo.Items.Changed -= ItemsChanged;
@@ -319,18 +326,26 @@ namespace DevExpress.XtraGrid
 
         void ItemsChanged(object sender, EventArgs e) => Rebuild();
 
-        // A text cell opens a TextEdit over itself (a combo cell keeps the table's own editor). The editor posts its
-        // value into the cell on DoValidate (Enter, leaving it, or Salva through Util.forzaUltimaModificaControllo);
-        // Escape drops it. Keys typed on the table while the editor opens replace its text.
+        // A cell opens an editor over itself: a TextEdit, or for a combo cell a ComboBoxEdit whose list drops down and whose
+        // pick is posted at once. The editor posts its value into the cell on DoValidate (Enter, leaving it, or Salva
+        // through Util.forzaUltimaModificaControllo); Escape drops it. Keys typed on the table while a TextEdit opens
+        // replace its text.
         void BeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (cols[e.ColumnIndex].ColumnEdit is RepositoryItemComboBox) return;
             e.Cancel = true;
             if (editor != null || building) return;
             DataGridViewCell cell = dgv[e.ColumnIndex, e.RowIndex];
             Rectangle r = dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
             r.Offset(dgv.Location);
-            editor = new TextEdit { Bounds = r, EditValue = cell.FormattedValue };
+            if (cols[e.ColumnIndex].ColumnEdit is RepositoryItemComboBox combo)
+            {
+                var lista = new ComboBoxEdit { Bounds = r };
+                lista.Properties.Items.AddRange(combo.Items);
+                lista.EditValue = combo.Items.FirstOrDefault(o => Convert.ToString(o) == Convert.ToString(cell.Value));
+                lista.EditValueChanged += (s, a) => lista.DoValidate();
+                editor = lista;
+            }
+            else editor = new TextEdit { Bounds = r, EditValue = cell.FormattedValue };
             Control box = editor.Controls[0];
             editor.Validated += (s, a) => { if (s == editor) cell.Value = Convert.ToString(editor.EditValue); };
             box.KeyDown += (s, k) =>
@@ -343,12 +358,13 @@ namespace DevExpress.XtraGrid
             Controls.Add(editor);
             editor.BringToFront();
             box.Select();
+            if (box is ComboBox list) list.DroppedDown = true;
         }
 
         // Removes the editor; the focus it holds goes back to the table.
         void CloseEditor()
         {
-            TextEdit closing = editor;
+            BaseEdit closing = editor;
             editor = null;
             if (closing == null) return;
             if (closing.ContainsFocus) dgv.Focus();

@@ -66,6 +66,29 @@ namespace GestioneStudioDX.Tests
         }
 
         [Fact]
+        public void Attivita_TipoRisorsaSceltoNellEditorDellaCella_SalvaLoRegistra()
+        {
+            Dati.Nuovo();
+            UnitOfWork u = Dati.Unita();
+            new Attivita(u) { nome = "Visita" };
+            new TipoRisorsa(u) { nome = "Medico" };
+            u.CommitChanges();
+            using (var main = new XtraFormPrincipale())
+            {
+                main.Show();
+                Premi(main, "bbAttivita");
+                Control griglia = Dati.Campo<TabControl>(main, "tabControl1").SelectedTab.Controls[0];
+                GridControl grid = Dati.Campo<GridControl>(griglia, "gridControl1");
+                DataGridView tabella = Dati.Tabella(grid);
+                tabella.CurrentCell = tabella[4, 1];
+                tabella.BeginEdit(true);
+                grid.Controls.OfType<ComboBoxEdit>().Single().Controls.OfType<ComboBox>().Single().SelectedIndex = 0;
+                Premi(main, "bbSalva");
+            }
+            Assert.Equal("Medico", Dati.Unita().Query<Attivita>().Single().tipoRisorsaAssociato.nome);
+        }
+
+        [Fact]
         public void RigaModificata_TimbraLaModificaEMarcaLaScheda_SalvaLaSmarca()
         {
             Dati.Nuovo();
