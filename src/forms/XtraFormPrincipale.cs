@@ -81,10 +81,12 @@ namespace GestioneStudioDX.forms {
 
         private void bbChiudi_Click(object sender, EventArgs e) {
             TabPage scheda = tabControl1.SelectedTab;
+            Util.forzaUltimaModificaControllo(this);
             if (scheda != null && salvaSeModificato(scheda)) chiudiScheda(scheda);
         }
 
         private void XtraFormPrincipale_FormClosing(object sender, FormClosingEventArgs e) {
+            Util.forzaUltimaModificaControllo(this);
             foreach (TabPage scheda in tabControl1.TabPages) {
                 if (!salvaSeModificato(scheda)) {
                     e.Cancel = true;

@@ -66,6 +66,31 @@ namespace GestioneStudioDX.Tests
         }
 
         [Fact]
+        public void Chiudi_ChiedeDelValoreAncoraNellEditorDellaCella_SiLoRegistra()
+        {
+            Dati.Nuovo();
+            using (var main = new XtraFormPrincipale())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                GridControl grid = Dati.Campo<GridControl>(ApriOrigini(main, out _), "gridControl1");
+                DataGridView tabella = Dati.Tabella(grid);
+                tabella.CurrentCell = tabella[0, 0];
+                tabella.BeginEdit(true);
+                grid.Controls.OfType<TextEdit>().Single().Controls.OfType<TextBoxMaskBox>().Single().Text = "Volantino";
+                // answers Yes to "Salvare le modifiche…?" once it shows
+                timer.Tick += (s, e) =>
+                {
+                    Form domanda = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "CHIUDI");
+                    domanda?.Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+                };
+                timer.Start();
+                Premi(main, "bbChiudi");
+                Assert.Equal(0, Dati.Campo<TabControl>(main, "tabControl1").TabCount);
+            }
+            Assert.Equal("Volantino", Dati.Unita().Query<OrigineCliente>().Single().origine);
+        }
+
+        [Fact]
         public void Attivita_TipoRisorsaSceltoNellEditorDellaCella_SalvaLoRegistra()
         {
             Dati.Nuovo();
