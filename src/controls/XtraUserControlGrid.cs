@@ -111,6 +111,8 @@ namespace GestioneStudioDX.controls
                 case TipoGriglia.Cliente:
 
                     Cliente c = (Cliente)gwCliente.GetRow(gwCliente.FocusedRowHandle);
+                    // No client row is focused (empty grid or new-item row): there is nothing to open.
+                    if (c == null) break;
                     XtraFormCliente formCliente = new XtraFormCliente(c,username,unitOfWork1);
 
 
@@ -118,6 +120,7 @@ namespace GestioneStudioDX.controls
                     // saved by this commit.
                     if (formCliente.edit()) unitOfWork1.CommitChanges();
                     else { unitOfWork1.DropChanges(); c = null; }
+                    formCliente.Dispose();
 
                     break;
 
@@ -125,11 +128,13 @@ namespace GestioneStudioDX.controls
                 case TipoGriglia.Risorsa:
 
                     Risorsa r = (Risorsa)gwRisorsa.GetRow(gwRisorsa.FocusedRowHandle);
+                    if (r == null) break;
                     XtraFormRisorsa formRisorsa = new XtraFormRisorsa(r);
 
 
                     if (formRisorsa.edit()) unitOfWork1.CommitChanges();
                     else { unitOfWork1.DropChanges(); r = null; }
+                    formRisorsa.Dispose();
 
                     break;
             }

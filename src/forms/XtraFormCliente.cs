@@ -112,17 +112,20 @@ namespace GestioneStudioDX.forms {
             if (appNuoviDaFatturare.Count > 0) {
             // inserisci fattura
 
-                Fattura ff = new Fattura(unit);
+                // The invoice is stored through a unit of work of its own, so the client's edits
+                // still pending in the shared one are not committed with it.
+                UnitOfWork unitFattura = new UnitOfWork(unit.DataLayer);
+                Fattura ff = new Fattura(unitFattura);
                 // The client shown by the form is always the single object added to this
                 // collection in the constructor.
-                ff.cliente = (Cliente)xpCollection1[0];
+                ff.cliente = unitFattura.GetObjectByKey<Cliente>(((Cliente)xpCollection1[0]).ID);
                 ff.data = DateTime.Now;
                 ff.dataCreazione = DateTime.Now;
-                ff.utenteCreazione = Util.getUtente(unit, username);
+                ff.utenteCreazione = Util.getUtente(unitFattura, username);
 
                 Double importo=0;
                 foreach (Calendario app1 in appNuoviDaFatturare) {
-                    app = app1;
+                    app = unitFattura.GetObjectByKey<Calendario>(app1.ID);
                     // Linking the appointment here keeps it out of any later invoicing, since only
                     // appointments without an invoice are billed.
                     app.fattura = ff;
@@ -134,8 +137,10 @@ namespace GestioneStudioDX.forms {
                 ff.valore = importo; 
 
                 // One commit stores the new invoice, its amount and the link on each appointment
-                // together; the report is built only after this succeeds.
-                unit.CommitChanges();
+                // together; the report is built only after this succeeds, on the appointments read
+                // again into the shared unit of work.
+                unitFattura.CommitChanges();
+                foreach (Calendario app1 in appNuoviDaFatturare) unit.Reload(app1);
 
                 reports.XtraReportFattura fatt = new reports.XtraReportFattura();
                 fatt.DataSource = listaAppFatturati;
@@ -150,6 +155,7 @@ namespace GestioneStudioDX.forms {
                 // form.
                 XtraFormFattura fatForm = new XtraFormFattura(f, username, unit);
                 fatForm.ShowDialog();
+                fatForm.Dispose();
             }
         }
 

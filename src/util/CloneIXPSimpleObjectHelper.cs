@@ -14,9 +14,11 @@ namespace GestioneStudioDX.util
     /// </summary>
     public class CloneIXPSimpleObjectHelper {
         Dictionary<object, object> clonedObjects;
+        Session targetSession;
 
         public CloneIXPSimpleObjectHelper(Session source, Session target) {
             this.clonedObjects = new Dictionary<object, object>();
+            this.targetSession = target;
         }
 
         public T Clone<T>(T source) where T : IXPSimpleObject {
@@ -29,7 +31,7 @@ namespace GestioneStudioDX.util
             return Clone(source, false);
         }
         public object Clone(IXPSimpleObject source, bool synchronize) {
-            return Clone(source, ((ISessionProvider)source).Session, synchronize);
+            return Clone(source, targetSession, synchronize);
         }
         public T Clone<T>(T source, Session targetSession, bool synchronize) where T : IXPSimpleObject {
             return (T)Clone((IXPSimpleObject)source, targetSession, synchronize);

@@ -90,6 +90,8 @@ namespace DevExpress.Xpo
             return result;
         }
 
+        internal void RaiseReloaded() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(""));
+
         internal void Invalidate(bool quiet)
         {
             if (collections != null) foreach (XPBaseCollection c in collections.Values) c.Invalidate(quiet);
@@ -190,8 +192,10 @@ namespace DevExpress.Xpo
         public bool? IsObjectModifiedOnNonPersistentPropertyChange { get; set; }
         public bool TrackPropertiesModifications { get; set; }
 
-        internal IDataStore Store =>
-            (dataLayer = dataLayer ?? XpoDefault.DataLayer ?? throw new InvalidOperationException("XpoDefault.DataLayer is not set")).ConnectionProvider;
+        public IDataLayer DataLayer =>
+            dataLayer = dataLayer ?? XpoDefault.DataLayer ?? throw new InvalidOperationException("XpoDefault.DataLayer is not set");
+
+        internal IDataStore Store => DataLayer.ConnectionProvider;
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -209,6 +213,19 @@ namespace DevExpress.Xpo
                 Map(classInfo.ClassType).TryGetValue(id, out o);
             }
             return o;
+        }
+
+        public T GetObjectByKey<T>(object id) => (T)GetObjectByKey(GetClassInfo(typeof(T)), id);
+
+        /// <summary>Reads the object's stored row again; its unsaved changes are dropped.</summary>
+        public void Reload(object theObject)
+        {
+            var o = (XPBaseObject)theObject;
+            XPClassInfo ci = GetClassInfo(o.GetType());
+            var table = Store.SelectData(ci.TableName);
+            changed.Remove(o);
+            Fill(ci, table, o, table.Rows.Cast<System.Data.DataRow>().Single(r => Equals(r[ci.KeyProperty.Name], GetKeyValue(o))));
+            o.RaiseReloaded();
         }
 
         public IQueryable<T> Query<T>() => GetObjects(typeof(T), false).Cast<T>().AsQueryable();
@@ -245,15 +262,24 @@ namespace DevExpress.Xpo
                     map[key] = o;
                     fresh.Add((o, row));
                 }
-                foreach (var (o, row) in fresh)
-                    foreach (XPMemberInfo m in ci.PersistentProperties)
-                    {
-                        if (!table.Columns.Contains(m.Name)) continue;
-                        object v = row[m.Name];
-                        if (v is DBNull) v = null;
-                        else if (m.ReferenceType != null) v = GetObjectByKey(m.ReferenceType, v);
-                        m.SetValue(o, v);
-                    }
+                foreach (var (o, row) in fresh) Fill(ci, table, o, row);
+            }
+            finally { loading--; }
+        }
+
+        void Fill(XPClassInfo ci, System.Data.DataTable table, XPBaseObject o, System.Data.DataRow row)
+        {
+            loading++;
+            try
+            {
+                foreach (XPMemberInfo m in ci.PersistentProperties)
+                {
+                    if (!table.Columns.Contains(m.Name)) continue;
+                    object v = row[m.Name];
+                    if (v is DBNull) v = null;
+                    else if (m.ReferenceType != null) v = GetObjectByKey(m.ReferenceType, v);
+                    m.SetValue(o, v);
+                }
             }
             finally { loading--; }
         }

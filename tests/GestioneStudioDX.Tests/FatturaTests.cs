@@ -35,9 +35,12 @@ namespace GestioneStudioDX.Tests
                 DataGridView tabella = Dati.Tabella(Dati.Campo<GridControl>(form, "gcAppuntamenti"));
                 tabella.Rows[0].Selected = true;
                 tabella.Rows[1].Selected = true;
+                c.telefono = "555123";
                 Dati.Chiama(form, "btFattura_Click");
             }
 
+            // the client's edit still pending in the form's unit of work is not stored with the invoice
+            Assert.Null(Dati.Unita().Query<Cliente>().Single().telefono);
             Fattura f = Dati.Unita().Query<Fattura>().Single();
             Assert.Equal(90 + 30, f.valore, 6);
             Assert.Equal(new[] { "due", "uno" }, f.Appuntamenti.Select(x => x.note).OrderBy(x => x).ToArray());

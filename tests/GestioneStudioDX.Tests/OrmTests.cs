@@ -146,6 +146,7 @@ namespace GestioneStudioDX.Tests
             Assert.Equal(app.dataInizio, copia.dataInizio);
             Assert.Same(dest.Query<Cliente>().Single(), copia.cliente);
             Assert.Equal(0, copia.ID);
+            Assert.Same(dest, ((Calendario)new CloneIXPSimpleObjectHelper(u, dest).Clone(app)).Session);
 
             app.note = "dopo";
             var stessa = (Calendario)new CloneIXPSimpleObjectHelper(u, dest).Clone(app, dest, true);

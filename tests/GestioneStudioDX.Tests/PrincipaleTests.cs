@@ -180,6 +180,8 @@ namespace GestioneStudioDX.Tests
                 Premi(main, "bbClienti");
                 Assert.Equal(2, schede.TabCount);
                 Assert.Equal("Cliente", schede.SelectedTab.Text);
+                // Modifica with no client in the grid opens nothing and throws nothing
+                Premi(main, "bbModifica");
             }
         }
     }
