@@ -132,7 +132,7 @@ namespace GestioneStudioDX.forms {
                     // Each appointment adds its hourly rate pro-rated by its length in minutes: a
                     // rate of 60 over a 90-minute appointment adds 60/60*90 = 90. A nil or
                     // negative length adds nothing or subtracts.
-                    importo += app.attivita.costoOrario/60*((TimeSpan)app.dataFine.Subtract(app.dataInizio)).TotalMinutes;
+                    importo += app.attivita.costoOrario/60*app.dataFine.Subtract(app.dataInizio).TotalMinutes;
                 }
                 ff.valore = importo; 
 

@@ -124,8 +124,7 @@ namespace GestioneStudioDX.util
             String str = "";
             foreach (int x in lst)
             {
-                int handle = x;
-                str += handle + " ";
+                str += x + " ";
             }
 
             return str;
