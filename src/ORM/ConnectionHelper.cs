@@ -20,7 +20,7 @@ namespace GestioneStudioDX.ORM
 
         #region help methods
         /// <summary>
-        /// Perfoms conection
+        /// Performs connection
         /// </summary>
         /// <param name="autoCreateOption"></param>
         /// <returns>The newly created DevExpress.Xpo.DB.IDataStore object.</returns>
@@ -30,10 +30,10 @@ namespace GestioneStudioDX.ORM
         }
 
         /// <summary>
-        /// PErofms conection
+        /// Performs connection
         /// </summary>
         /// <param name="autoCreateOption"></param>
-        /// <param name="objectsToDisposeOnDisconnect">An array of IDisposable objects that should be disposed during applicationshutdown or during call to XpoDefault.Disconnect()</param>
+        /// <param name="objectsToDisposeOnDisconnect">An array of IDisposable objects that should be disposed during application shutdown or during call to XpoDefault.Disconnect()</param>
         /// <returns>The newly created DevExpress.Xpo.DB.IDataStore object.</returns>
         public static DevExpress.Xpo.DB.IDataStore GetConnectionProvider(DevExpress.Xpo.DB.AutoCreateOption autoCreateOption, out System.IDisposable[] objectsToDisposeOnDisconnect)
         {
