@@ -145,7 +145,7 @@ namespace DevExpress.XtraGrid
         IBindingList hooked;
         BaseEdit editor;
         bool init, building, newRow;
-        int focus = -1;
+        int focus = -1, edited = -1;
         List<GridColumn> cols = new List<GridColumn>();
         PropertyDescriptor[] pds = new PropertyDescriptor[0];
 
@@ -255,7 +255,9 @@ namespace DevExpress.XtraGrid
             if (init || building) return;
             CloseEditor();
             GridView v = View;
-            object current = keep ?? v?.GetRow(focus - Offset);
+            // After an edit the focus follows the edited item, unless a click moved it to another row; the column stays.
+            object current = keep != null && focus == edited ? keep : v?.GetRow(focus - Offset);
+            int col = dgv.CurrentCell?.ColumnIndex ?? 0;
             keep = null;
             building = true;
             dgv.Rows.Clear();
@@ -320,7 +322,7 @@ namespace DevExpress.XtraGrid
             }
             int at = v.Rows.IndexOf(current);
             focus = at >= 0 ? at + Offset : v.Rows.Count > 0 ? Offset : newRow ? 0 : -1;
-            if (focus >= 0) dgv.CurrentCell = dgv[0, focus];
+            if (focus >= 0) dgv.CurrentCell = dgv[Math.Min(col, cols.Count - 1), focus];
             building = false;
         }
 
@@ -389,6 +391,7 @@ namespace DevExpress.XtraGrid
                 }
                 else item = View.Rows[e.RowIndex - Offset];
                 keep = item;
+                edited = e.RowIndex;
                 if (cols[e.ColumnIndex].ColumnEdit is RepositoryItemComboBox combo)
                     p.SetValue(item, combo.Items.FirstOrDefault(o => Convert.ToString(o) == t));
                 else p.SetValue(item, p.PropertyType == typeof(string) ? t : p.Converter.ConvertFromString(t));

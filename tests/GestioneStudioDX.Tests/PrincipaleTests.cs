@@ -23,6 +23,13 @@ namespace GestioneStudioDX.Tests
             return (XtraUserControlGrid)scheda.Controls[0];
         }
 
+        static GridControl ApriAttivita(XtraFormPrincipale main)
+        {
+            main.Show();
+            Premi(main, "bbAttivita");
+            return Dati.Campo<GridControl>(Dati.Campo<TabControl>(main, "tabControl1").SelectedTab.Controls[0], "gridControl1");
+        }
+
         static void Premi(XtraFormPrincipale main, string pulsante)
         {
             Dati.Campo<ToolStripButton>(main, pulsante).PerformClick();
@@ -100,10 +107,7 @@ namespace GestioneStudioDX.Tests
             u.CommitChanges();
             using (var main = new XtraFormPrincipale())
             {
-                main.Show();
-                Premi(main, "bbAttivita");
-                Control griglia = Dati.Campo<TabControl>(main, "tabControl1").SelectedTab.Controls[0];
-                GridControl grid = Dati.Campo<GridControl>(griglia, "gridControl1");
+                GridControl grid = ApriAttivita(main);
                 DataGridView tabella = Dati.Tabella(grid);
                 tabella.CurrentCell = tabella[4, 1];
                 tabella.BeginEdit(true);
@@ -111,6 +115,33 @@ namespace GestioneStudioDX.Tests
                 Premi(main, "bbSalva");
             }
             Assert.Equal("Medico", Dati.Unita().Query<Attivita>().Single().tipoRisorsaAssociato.nome);
+        }
+
+        [Fact]
+        public void Attivita_ValoriScrittiInDueCelleDellaRiga_SalvaLiRegistraEntrambi()
+        {
+            Dati.Nuovo();
+            UnitOfWork u = Dati.Unita();
+            new Attivita(u) { nome = "Controllo", costoOrario = 40 };
+            u.CommitChanges();
+            using (var main = new XtraFormPrincipale())
+            {
+                GridControl grid = ApriAttivita(main);
+                DataGridView tabella = Dati.Tabella(grid);
+                tabella.CurrentCell = tabella[0, 1];
+                tabella.BeginEdit(true);
+                grid.Controls.OfType<TextEdit>().Single().Controls.OfType<TextBoxMaskBox>().Single().Text = "Richiamo";
+                // a click on costoOrario: the editor is left, then the clicked cell becomes current
+                tabella.Select();
+                tabella.CurrentCell = tabella[1, 1];
+                Application.DoEvents();
+                tabella.BeginEdit(true);
+                grid.Controls.OfType<TextEdit>().Single().Controls.OfType<TextBoxMaskBox>().Single().Text = "45";
+                Premi(main, "bbSalva");
+            }
+            Attivita a = Dati.Unita().Query<Attivita>().Single();
+            Assert.Equal("Richiamo", a.nome);
+            Assert.Equal(45, a.costoOrario);
         }
 
         [Fact]
