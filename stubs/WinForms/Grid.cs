@@ -255,9 +255,11 @@ namespace DevExpress.XtraGrid
             if (init || building) return;
             CloseEditor();
             GridView v = View;
-            // After an edit the focus follows the edited item, unless a click moved it to another row; the column stays.
+            // After an edit the focus follows the edited item, unless a click moved it to another row (the new-item row
+            // included); the column stays.
             object current = keep != null && focus == edited ? keep : v?.GetRow(focus - Offset);
             int col = dgv.CurrentCell?.ColumnIndex ?? 0;
+            bool nuova = newRow && focus == 0 && current == null;
             keep = null;
             building = true;
             dgv.Rows.Clear();
@@ -321,7 +323,7 @@ namespace DevExpress.XtraGrid
                 dgv.Rows.Add(cells);
             }
             int at = v.Rows.IndexOf(current);
-            focus = at >= 0 ? at + Offset : v.Rows.Count > 0 ? Offset : newRow ? 0 : -1;
+            focus = at >= 0 ? at + Offset : v.Rows.Count > 0 && !(nuova && newRow) ? Offset : newRow ? 0 : -1;
             if (focus >= 0) dgv.CurrentCell = dgv[Math.Min(col, cols.Count - 1), focus];
             building = false;
         }
