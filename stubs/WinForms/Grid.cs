@@ -323,7 +323,7 @@ namespace DevExpress.XtraGrid
                 dgv.Rows.Add(cells);
             }
             int at = v.Rows.IndexOf(current);
-            focus = at >= 0 ? at + Offset : v.Rows.Count > 0 && !(nuova && newRow) ? Offset : newRow ? 0 : -1;
+            focus = at >= 0 ? at + Offset : newRow && (nuova || v.Rows.Count == 0) ? 0 : v.Rows.Count > 0 ? Offset : -1;
             if (focus >= 0) dgv.CurrentCell = dgv[Math.Min(col, cols.Count - 1), focus];
             building = false;
         }
